@@ -759,7 +759,7 @@ namespace CommService
             bool success = true;
             try
             {
-                string path = System.Windows.Forms.Application.ExecutablePath;
+                string path = NorleRio.MessLog.ProgramFile();
                 System.Diagnostics.FileVersionInfo commFileInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(path);
                 path = Path.GetDirectoryName(path) + "\\dmtship.exe";  // Need to do this, the CommService.exe location will always be the same!
                 System.Diagnostics.FileVersionInfo appFileInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(path);
