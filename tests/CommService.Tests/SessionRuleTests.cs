@@ -1,0 +1,75 @@
+using System;
+using System.IO;
+using NorleRio;
+using Xunit;
+
+public class SessionRuleTests : IClassFixture<StoreSession>
+{
+    StoreSession session;
+    SqlStmt store = new SqlStmt("mainconn");
+
+    public SessionRuleTests(StoreSession session)
+    {
+        this.session = session;
+    }
+
+    string Snapshot()
+    {
+        string result = string.Empty;
+        foreach (string table in new[] { "settings", "customer", "AddressBook", "prepaid", "carrier", "collect", "Inbox" })
+        {
+            for (bool row = store.DoSQL("SELECT * FROM " + table + " ORDER BY 1"); row; row = store.dbSkip())
+            {
+                result += table + store.fetch("id") + store.fetch("cust_version") + store.fetch("prepaid_version") + ";";
+            }
+        }
+        CommObject frontEnd = session.Service.FrontEnd();
+        return result + frontEnd.AddressCount + frontEnd.CustomerCount + frontEnd.MessageCount + frontEnd.FileCount;
+    }
+
+    [Fact]
+    public void VersionsThatAreNotOlderBringNothing()
+    {
+        string before = Snapshot();
+        string versions = StoreSession.HeadOfficeFile("versions.xml");
+        string status = session.Service.Session();
+        Assert.Contains("Done...", status);
+        Assert.DoesNotContain("Receiving", status);
+        Assert.Equal(before, Snapshot());
+        Assert.Equal(versions, StoreSession.HeadOfficeFile("versions.xml"));
+    }
+
+    [Fact]
+    public void WithdrawnSurveyDeletesTheSurveyFiles()
+    {
+        File.Delete(Path.Combine(StoreSession.Site, "App_Data", "survey.xml"));
+        File.WriteAllText(Path.Combine(StoreDatabase.Folder, "old.svy"), "old");
+        Assert.Contains("Done...", session.Service.Session());
+        Assert.False(File.Exists(Path.Combine(StoreDatabase.Folder, "survey.svy")));
+        Assert.False(File.Exists(Path.Combine(StoreDatabase.Folder, "old.svy")));
+    }
+
+    [Fact]
+    public void FailedUploadKeepsItsCommandRowAndEndsTheSession()
+    {
+        StoreSession.PutHeadOfficeFile("shipments.xml", "not xml");
+        StoreDatabase.Run("INSERT INTO commands (command, bol_no) VALUES ('S', 'B1')");
+        string status = session.Service.Session();
+        File.Delete(Path.Combine(StoreSession.Site, "App_Data", "shipments.xml"));
+        Assert.Contains("SaveShipment exception", status);
+        Assert.DoesNotContain("Sending pickups", status);
+        Assert.Contains("Done...", status);
+        Assert.True(store.DoSQL("SELECT * FROM commands WHERE command = 'S' AND bol_no = 'B1'"));
+    }
+
+    [Fact]
+    public void WithHeadOfficeDownTheErrorsAreLoggedAndTheSessionEnds()
+    {
+        StoreSession.HeadOffice("stop");
+        string status = session.Service.Session();
+        StoreSession.HeadOffice("start");
+        Assert.Contains("Version Info exception", status);
+        Assert.Contains("Done...", status);
+        Assert.Contains("Version Info exception", StoreDatabase.Log("CommService.log"));
+    }
+}
