@@ -15,7 +15,7 @@ start)
     MONO_IOMAP=all mono-service -l:CommService.lock -d:. CommService.exe
     ;;
 stop)
-    [ -f $bin/CommService.lock ] && kill "$(cat $bin/CommService.lock)"
+    [ -f $bin/CommService.lock ] && kill "$(cat $bin/CommService.lock)" || true
     stubs/DataXfer/headoffice.sh stop bin/DataXfer
     ;;
 *)
