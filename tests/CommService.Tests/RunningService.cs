@@ -20,6 +20,7 @@ public class RunningService : IDisposable
         {
             Directory.Delete(log, true);
         }
+        File.Delete(Path.Combine(StoreDatabase.Folder, "service.lock"));
         ProcessStartInfo start = new ProcessStartInfo("mono-service", "--no-daemon -l:service.lock CommService.exe");
         start.WorkingDirectory = StoreDatabase.Folder;
         start.UseShellExecute = false;

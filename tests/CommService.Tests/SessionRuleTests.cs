@@ -40,6 +40,20 @@ public class SessionRuleTests : IClassFixture<StoreSession>
     }
 
     [Fact]
+    public void WithoutTheDBaseFileCustomersStillGoIntoTheTable()
+    {
+        File.Delete(Path.Combine(StoreSession.DBase, "customer.dbf"));
+        StoreSession.PutHeadOfficeFile("customers.xml", "<VersionedListOfCustomer xmlns=\"http://tempuri.org/\"><Version>6</Version><Items>" +
+            "<Customer><Cust_Id>C3</Cust_Id></Customer></Items></VersionedListOfCustomer>");
+        string status = session.Service.Session();
+        Assert.Contains("Sending shipments", status);
+        Assert.True(store.DoSQL("SELECT * FROM customer"));
+        Assert.Equal("C3", store.fetch("cust_id"));
+        Assert.False(store.dbSkip());
+        Assert.False(File.Exists(Path.Combine(StoreSession.DBase, "customer.dbf")));
+    }
+
+    [Fact]
     public void WithdrawnSurveyDeletesTheSurveyFiles()
     {
         File.Delete(Path.Combine(StoreSession.Site, "App_Data", "survey.xml"));

@@ -78,6 +78,23 @@ public class SessionTests : IClassFixture<StoreSession>
     }
 
     [Fact]
+    public void CustomersReplaceTheDBaseFileRecords()
+    {
+        CBase customers = new CBase();
+        Assert.Equal(0, customers.Use(Path.Combine(StoreSession.DBase, "customer")));
+        Assert.Equal(2L, CodeBase.d4recCountDo(customers.data4));
+        Assert.Equal("C1", customers.fetch("CUST_ID"));
+        Assert.Equal("O'Neil Ltd", customers.fetch("comp_name"));
+        Assert.Equal("Halifax", customers.fetch("City"));
+        Assert.Equal(new DateTime(2026, 12, 1), customers.dtfetch("Bill_Dt"));
+        Assert.Equal(0, customers.skip());
+        Assert.Equal("C2", customers.fetch("cust_id"));
+        Assert.Equal("", customers.fetch("Addr_1"));
+        Assert.Equal(3, customers.skip());
+        customers.Close(true);
+    }
+
+    [Fact]
     public void AddressesAreDownloaded()
     {
         Assert.True(store.DoSQL("SELECT * FROM AddressBook WHERE Name = 'Head' AND Email = 'head@example.com'"));

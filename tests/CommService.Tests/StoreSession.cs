@@ -11,6 +11,7 @@ using CommService.DataXfer;
 public class StoreSession : IDisposable
 {
     public static readonly string Site = Path.Combine(StoreDatabase.Folder, "DataXfer");
+    public static readonly string DBase = Path.Combine(StoreDatabase.Folder, "dbase");
 
     public readonly RunningService Service;
     public readonly string Status;
@@ -23,24 +24,58 @@ public class StoreSession : IDisposable
             Directory.Delete(Site, true);
         }
         HeadOffice("start");
-        Service = new RunningService();
-        FillStore();
-        FillHeadOffice();
-        Status = Service.Session();
+        CustomerFile(DBase, "OLD1", "OLD2");
+        new NorleRio.AppSettings(Path.Combine(StoreDatabase.Folder, "CommService.exe")).ChangeKey("ConnectPath", DBase);
+        try
+        {
+            Service = new RunningService();
+            FillStore();
+            FillHeadOffice();
+            Status = Service.Session();
+        }
+        catch
+        {
+            Dispose();
+            throw;
+        }
     }
 
     public void Dispose()
     {
-        Service.Dispose();
+        if (Service != null)
+        {
+            Service.Dispose();
+        }
         HeadOffice("stop");
+        new NorleRio.AppSettings(Path.Combine(StoreDatabase.Folder, "CommService.exe")).ChangeKey("ConnectPath", "");
+    }
+
+    public static void Run(string program, string arguments)
+    {
+        ProcessStartInfo start = new ProcessStartInfo(program, arguments);
+        start.WorkingDirectory = StoreDatabase.Folder;
+        start.UseShellExecute = false;
+        Process.Start(start).WaitForExit();
     }
 
     public static void HeadOffice(string command)
     {
-        ProcessStartInfo start = new ProcessStartInfo("bash", string.Format("stubs/DataXfer/headoffice.sh {0} \"{1}\" CommService.exe", command, Site));
-        start.WorkingDirectory = StoreDatabase.Folder;
-        start.UseShellExecute = false;
-        Process.Start(start).WaitForExit();
+        Run("bash", string.Format("stubs/DataXfer/headoffice.sh {0} \"{1}\" CommService.exe", command, Site));
+    }
+
+    /// <summary>
+    /// A customer.dbf in folder, with the fields CheckCustomer writes, made with shapelib's tools.
+    /// </summary>
+    public static void CustomerFile(string folder, params string[] custIds)
+    {
+        Directory.CreateDirectory(folder);
+        string file = Path.Combine(folder, "customer");
+        Run("dbfcreate", "\"" + file + "\" -s cust_id 10 -s st_acctno 10 -s comp_name 40 -s Addr_1 40 -s Addr_2 40 -s Addr_3 40" +
+            " -s Post_Code 10 -s Country 20 -s City 30 -s Province 20 -s Bill_Opt 5 -s Srv_Lvl 5 -s Bill_Frt 5 -s Bill_Dt 8");
+        foreach (string custId in custIds)
+        {
+            Run("dbfadd", "\"" + file + ".dbf\" " + custId + " A Old a b c p co ci pr B S F 20250101");
+        }
     }
 
     public static string HeadOfficeFile(string name)
