@@ -605,10 +605,6 @@ namespace CommService
                     {
                         success = false;
                     }
-                    else
-                    {
-                        work.DoSQL("DELETE FROM commands WHERE id = " + cmdsql.ifetch("id").ToString());
-                    }
                 }
                 catch (Exception e)
                 {
@@ -644,6 +640,10 @@ namespace CommService
                     if (!serv.SaveVolumes(volarray))
                     {
                         success = false;
+                    }
+                    else
+                    {
+                        work.DoSQL("DELETE FROM commands WHERE id = " + cmdsql.ifetch("id").ToString());
                     }
                 }
                 catch (Exception e)
@@ -719,9 +719,10 @@ namespace CommService
                         }
                         try
                         {
-                            FileStream tf = new FileStream(Path.ChangeExtension(newfiles[i], ".tmp"), FileMode.Append, FileAccess.Write);
-                            tf.Write(buffer, 0, size);
-                            tf.Close();
+                            using (FileStream tf = new FileStream(Path.ChangeExtension(newfiles[i], ".tmp"), FileMode.Append, FileAccess.Write))
+                            {
+                                tf.Write(buffer, 0, size);
+                            }
                         }
                         catch
                         {
@@ -893,11 +894,11 @@ namespace CommService
             {
                 if (success)
                 {
+                    NorleRio.CBase mycust = null;
                     try
                     {
                         Display("Receiving new customer file");
                         cust_sql.DoSQL("DELETE FROM customer");
-                        NorleRio.CBase mycust = null;
                         bool indBase = false;
                         if (NorleRio.MyAppSettings.Other.ConnectPath != string.Empty)
                         {
@@ -973,7 +974,7 @@ namespace CommService
                                 mycust.replace("Bill_Dt", vend.Bill_Dt);
                             }
                         }
-                        if (indBase)
+                        if (mycust != null)
                         {
                             mycust.Close(true);
                         }
@@ -982,6 +983,10 @@ namespace CommService
                     }
                     catch (Exception e)
                     {
+                        if (mycust != null)
+                        {
+                            mycust.Close(true);
+                        }
                         string mess = string.Format("Error saving customer: {0}", e.Message);
                         NorleRio.Global.messLog.Flush(mess);
                         Display(mess);
@@ -1005,9 +1010,10 @@ namespace CommService
         private bool GetSettings()
         {
             bool success = true;
+            NorleRio.SqlStmt setsql = null;
             try
             {
-                NorleRio.SqlStmt setsql = new NorleRio.SqlStmt("mainconn");
+                setsql = new NorleRio.SqlStmt("mainconn");
                 // Create Fields if don't exist
                 setsql.DoSQL("ALTER TABLE settings ADD prepaid_version INT");
                 setsql.DoSQL("ALTER TABLE settings ADD collect_version INT");
@@ -1020,6 +1026,10 @@ namespace CommService
             }
             catch
             {
+                if (setsql != null)
+                {
+                    setsql.Close();
+                }
                 success = false;
             }
             return success;
@@ -1256,12 +1266,20 @@ namespace CommService
                         {
                             step = step + 1;
                         }
+                        else
+                        {
+                            step = 99;
+                        }
                         break;
                     case 15:
                         Display("Sending emails");
                         if (SendEmails())
                         {
                             step = step + 1;
+                        }
+                        else
+                        {
+                            step = 99;
                         }
                         break;
                     case 16:

@@ -74,6 +74,30 @@ public class SessionRuleTests : IClassFixture<StoreSession>
         Assert.DoesNotContain("Sending pickups", status);
         Assert.Contains("Done...", status);
         Assert.True(store.DoSQL("SELECT * FROM commands WHERE command = 'S' AND bol_no = 'B1'"));
+
+        StoreSession.PutHeadOfficeFile("volumes.xml", "not xml");
+        status = session.Service.Session();
+        File.Delete(Path.Combine(StoreSession.Site, "App_Data", "volumes.xml"));
+        Assert.Contains("SaveVolumes exception", status);
+        Assert.True(store.DoSQL("SELECT * FROM commands WHERE command = 'S' AND bol_no = 'B1'"));
+
+        StoreSession.PutHeadOfficeFile("pickups.xml", "not xml");
+        StoreDatabase.Run("INSERT INTO commands (command, bol_no) VALUES ('P', 'B1')");
+        status = session.Service.Session();
+        File.Delete(Path.Combine(StoreSession.Site, "App_Data", "pickups.xml"));
+        Assert.Contains("SavePickup exception", status);
+        Assert.DoesNotContain("Sending emails", status);
+        Assert.Contains("Done...", status);
+        Assert.True(store.DoSQL("SELECT * FROM commands WHERE command = 'P' AND bol_no = 'B1'"));
+
+        StoreSession.PutHeadOfficeFile("emails.xml", "not xml");
+        StoreDatabase.Run("INSERT INTO outbox (MsgFrom, MsgTo, email, subject, message, sent) VALUES ('Store', 'Head', 'head@example.com', 'Late', 'Third', 0)");
+        status = session.Service.Session();
+        File.Delete(Path.Combine(StoreSession.Site, "App_Data", "emails.xml"));
+        Assert.Contains("SaveEmails() exception", status);
+        Assert.DoesNotContain("Checking for new files", status);
+        Assert.Contains("Done...", status);
+        Assert.True(store.DoSQL("SELECT * FROM outbox WHERE sent = 0"));
     }
 
     [Fact]
