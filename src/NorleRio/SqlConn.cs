@@ -577,7 +577,10 @@ namespace NorleRio
                         if (vr > 0)
                         {
                             idInc = vr;
-                            idIndex = curIndex;
+                            if (vr == 1 || idIndex == string.Empty)
+                            {
+                                idIndex = curIndex;
+                            }
                             if (vr == 1)
                             {
                                 break;
@@ -653,13 +656,13 @@ namespace NorleRio
                     result = dbConnection.GetSchema(getWhat, restrictions);
                 }
                 // When the index query found nothing, retries Indexes with the table owner in the
-                // slot before the table name.
+                // schema slot, the second.
                 if (index && result.Rows.Count == 0 && restrictions.Length > 1)
                 {
                     string owner = GetOwner(tableName);
                     if (owner.Length > 0)
                     {
-                        restrictions[restrictions.Length - 2] = owner;
+                        restrictions[1] = owner;
                         result = dbConnection.GetSchema("Indexes", restrictions);
                     }
                 }
