@@ -63,37 +63,40 @@ public class SessionRuleTests : IClassFixture<StoreSession>
         Assert.False(File.Exists(Path.Combine(StoreDatabase.Folder, "old.svy")));
     }
 
+    /// <summary>
+    /// A session while head office's data file name is unreadable, so the upload into it fails.
+    /// </summary>
+    string SessionWithBroken(string name)
+    {
+        StoreSession.PutHeadOfficeFile(name, "not xml");
+        string status = session.Service.Session();
+        File.Delete(Path.Combine(StoreSession.Site, "App_Data", name));
+        return status;
+    }
+
     [Fact]
     public void FailedUploadKeepsItsCommandRowAndEndsTheSession()
     {
-        StoreSession.PutHeadOfficeFile("shipments.xml", "not xml");
         StoreDatabase.Run("INSERT INTO commands (command, bol_no) VALUES ('S', 'B1')");
-        string status = session.Service.Session();
-        File.Delete(Path.Combine(StoreSession.Site, "App_Data", "shipments.xml"));
+        string status = SessionWithBroken("shipments.xml");
         Assert.Contains("SaveShipment exception", status);
         Assert.DoesNotContain("Sending pickups", status);
         Assert.Contains("Done...", status);
         Assert.True(store.DoSQL("SELECT * FROM commands WHERE command = 'S' AND bol_no = 'B1'"));
 
-        StoreSession.PutHeadOfficeFile("volumes.xml", "not xml");
-        status = session.Service.Session();
-        File.Delete(Path.Combine(StoreSession.Site, "App_Data", "volumes.xml"));
+        status = SessionWithBroken("volumes.xml");
         Assert.Contains("SaveVolumes exception", status);
         Assert.True(store.DoSQL("SELECT * FROM commands WHERE command = 'S' AND bol_no = 'B1'"));
 
-        StoreSession.PutHeadOfficeFile("pickups.xml", "not xml");
         StoreDatabase.Run("INSERT INTO commands (command, bol_no) VALUES ('P', 'B1')");
-        status = session.Service.Session();
-        File.Delete(Path.Combine(StoreSession.Site, "App_Data", "pickups.xml"));
+        status = SessionWithBroken("pickups.xml");
         Assert.Contains("SavePickup exception", status);
         Assert.DoesNotContain("Sending emails", status);
         Assert.Contains("Done...", status);
         Assert.True(store.DoSQL("SELECT * FROM commands WHERE command = 'P' AND bol_no = 'B1'"));
 
-        StoreSession.PutHeadOfficeFile("emails.xml", "not xml");
         StoreDatabase.Run("INSERT INTO outbox (MsgFrom, MsgTo, email, subject, message, sent) VALUES ('Store', 'Head', 'head@example.com', 'Late', 'Third', 0)");
-        status = session.Service.Session();
-        File.Delete(Path.Combine(StoreSession.Site, "App_Data", "emails.xml"));
+        status = SessionWithBroken("emails.xml");
         Assert.Contains("SaveEmails() exception", status);
         Assert.DoesNotContain("Checking for new files", status);
         Assert.Contains("Done...", status);
