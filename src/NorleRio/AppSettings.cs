@@ -54,7 +54,7 @@ namespace NorleRio
 				str = Default;
 			}
 
-			return str;;
+			return str;
 		}
 
 		public void AddKey(string Key, string Value)

@@ -439,7 +439,7 @@ namespace NorleRio
                     tblNames = dbConnection.GetSchema(getWhat, rest);
                     // A restricted query that finds nothing is retried unrestricted, so a wrong
                     // owner still yields names.
-                    if ((tblNames.Rows.Count == 0))
+                    if (tblNames.Rows.Count == 0)
                     {
                         tblNames = dbConnection.GetSchema(getWhat);
                     }
@@ -459,7 +459,6 @@ namespace NorleRio
                     {
                         pref = string.Empty;
                     }
-                    string ttname = "TABLE_NAME";
                     bool ok = true;
                     if (!view)
                     {
@@ -468,7 +467,7 @@ namespace NorleRio
                     }
                     if (ok)
                     {
-                        result.Add(pref + dr.sfetch(ttname));
+                        result.Add(pref + dr.sfetch("TABLE_NAME"));
                     }
                 }
                 tblNames = null;
