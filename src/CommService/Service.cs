@@ -116,11 +116,11 @@ namespace CommService
                         Display("Receiving new Email Address file");
                         add_sql.DoSQL("DELETE FROM AddressBook");
                         NorleRio.SqlHelper helper = new NorleRio.SqlHelper();
-                        foreach (CommService.DataXfer.EmailAddress mess in AddressArray)
+                        foreach (CommService.DataXfer.EmailAddress address in AddressArray)
                         {
                             helper.Clear();
-                            helper.SafeAdd("Name", mess.MsgTo);
-                            helper.SafeAdd("Email", mess.Email);
+                            helper.SafeAdd("Name", address.MsgTo);
+                            helper.SafeAdd("Email", address.Email);
                             string sql = helper.BuildInsert("INSERT INTO AddressBook");
                             add_sql.DoSQL(sql);
                         }
@@ -179,24 +179,24 @@ namespace CommService
                             prepaid_sql.DoSQL("DELETE FROM prepaid");
                             prepaid_sql.DoSQL("DELETE FROM carrier");
                             NorleRio.SqlHelper helper = new NorleRio.SqlHelper();
-                            foreach (CommService.DataXfer.Prepaid mess in PrepaidArray)
+                            foreach (CommService.DataXfer.Prepaid prepaid in PrepaidArray)
                             {
                                 helper.Clear();
-                                helper.SafeAdd("Name", mess.Name);
-                                helper.SafeAdd("Account", mess.Account);
-                                helper.SafeAdd("Description", mess.Description);
-                                helper.SafeAdd("defaultcarrier", mess.DefaultCarrier);
-                                helper.SafeAdd("min_weight", mess.MinWeight);
+                                helper.SafeAdd("Name", prepaid.Name);
+                                helper.SafeAdd("Account", prepaid.Account);
+                                helper.SafeAdd("Description", prepaid.Description);
+                                helper.SafeAdd("defaultcarrier", prepaid.DefaultCarrier);
+                                helper.SafeAdd("min_weight", prepaid.MinWeight);
                                 string sql = helper.BuildInsert("INSERT INTO prepaid");
                                 prepaid_sql.DoSQL(sql);
-                                if (!prepaid_sql.DoSQL("SELECT * FROM carrier WHERE name = '" + prepaid_sql.FixQuote(mess.Name) + "'"))
+                                if (!prepaid_sql.DoSQL("SELECT * FROM carrier WHERE name = '" + prepaid_sql.FixQuote(prepaid.Name) + "'"))
                                 {
                                     helper.Clear();
-                                    helper.SafeAdd("Name", mess.Name);
-                                    helper.SafeAdd("cube_fact", mess.CubeFact);
-                                    helper.SafeAdd("pickup", mess.Pickup);
-                                    helper.SafeAdd("email", mess.Email);
-                                    helper.SafeAdd("min_weight", mess.MinWeight);
+                                    helper.SafeAdd("Name", prepaid.Name);
+                                    helper.SafeAdd("cube_fact", prepaid.CubeFact);
+                                    helper.SafeAdd("pickup", prepaid.Pickup);
+                                    helper.SafeAdd("email", prepaid.Email);
+                                    helper.SafeAdd("min_weight", prepaid.MinWeight);
                                     sql = helper.BuildInsert("INSERT INTO carrier");
                                     prepaid_sql.DoSQL(sql);
                                 }
@@ -255,15 +255,15 @@ namespace CommService
                             Display("Receiving new Collect accounts");
                             collectsql.DoSQL("DELETE FROM collect");
                             NorleRio.SqlHelper helper = new NorleRio.SqlHelper();
-                            foreach (CommService.DataXfer.Collect mess in CollectArray)
+                            foreach (CommService.DataXfer.Collect collect in CollectArray)
                             {
                                 helper.Clear();
-                                helper.SafeAdd("Name", mess.Name);
-                                helper.SafeAdd("Account", mess.Account);
-                                helper.SafeAdd("Description", mess.Description);
-                                helper.SafeAdd("min_weight", mess.MinWeight);
-                                helper.SafeAdd("cube_fact", mess.CubeFact);
-                                helper.SafeAdd("cust_id", mess.Cust_Id);
+                                helper.SafeAdd("Name", collect.Name);
+                                helper.SafeAdd("Account", collect.Account);
+                                helper.SafeAdd("Description", collect.Description);
+                                helper.SafeAdd("min_weight", collect.MinWeight);
+                                helper.SafeAdd("cube_fact", collect.CubeFact);
+                                helper.SafeAdd("cust_id", collect.Cust_Id);
                                 string sql = helper.BuildInsert("INSERT INTO collect");
                                 collectsql.DoSQL(sql);
                             }
