@@ -527,9 +527,7 @@ namespace CommService
             {
                 if (!statsql.tfetch("pick_resp"))
                 {
-                    DateTime nowTime = DateTime.Now;
-                    TimeSpan ts = TimeSpan.FromTicks(nowTime.Ticks);
-                    double diff = ts.Subtract(TimeSpan.FromTicks(statsql.dtfetch("ship_date").Ticks)).TotalMinutes;
+                    double diff = DateTime.Now.Subtract(statsql.dtfetch("ship_date")).TotalMinutes;
                     if (diff < 76)
                     {
                         sendflag = true;
@@ -1087,9 +1085,7 @@ namespace CommService
                             retry = 0;
                             rasDisplay = new NorleRio.RASDisplay();
                             Display(string.Format("{0} Dialing...", System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")));
-                            step = step + 1;
-                            step = step + 1;
-                            step = step + 1;
+                            step = step + 3;
                         }
                         catch (Exception e)
                         {
@@ -1124,7 +1120,7 @@ namespace CommService
                             Display(ms + ", will retry in 20 seconds...");
                             step = step + 1;
                             delay = 0;
-                            if ((retry = retry + 1) > 10)
+                            if (++retry > 10)
                             {
                                 Display("Retry count exceeded, try later");
                                 step = 0;
